@@ -1,0 +1,21 @@
+using UnityEngine;
+using BI.Strange;
+
+public class Give5ButtonMediator : ButtonMediator<Give5Button> {
+
+	/// <summary>
+	/// Store identifiers for the rate link; the click handler does not use them yet.
+	/// </summary>
+	public const string GOOGLE_BUNDLE_ID = "com.example.puzzlegame";
+	public const string APPLE_BUNDLE_ID = "APPLE_APP_ID_PLACEHOLDER";
+
+	[Inject]
+	public IPlayerSave playerSave { get; set;}
+
+	[Inject]
+	public BI.Analytics.IAnalyticsService analyticsService { get; set; }
+
+	protected override void OnClick ()
+	{
+    }
+}

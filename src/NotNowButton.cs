@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Marker view so the "not now" rate-prompt button gets its own mediator.
+/// </summary>
+public class NotNowButton : ButtonView {
+}
