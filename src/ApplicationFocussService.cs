@@ -16,7 +16,7 @@ public class ApplicationFocussService : MonoBehaviour {
 
     private void RefreshParameters()
     {
-       
+        adsOnFocussEnabled = RemoteSettings.GetBool("adsOnFocussEnabled", adsOnFocussEnabled);
     }
 
     /// <summary>

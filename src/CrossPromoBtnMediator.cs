@@ -10,11 +10,14 @@ public class CrossPromoBtnMediator : ButtonMediator<CrossPromoBtnView> {
 	public BI.Analytics.IAnalyticsService analyticsService { get; set; }
 
 	/// <summary>
-	/// Click does nothing yet, so neither the save nor analytics is touched.
+	/// Opens the promoted game's store page and remembers the click.
 	/// </summary>
 	protected override void OnClick ()
 	{
-    }
+		Application.OpenURL("market://details?id=" + view.data.bundleID);
+		playerSave.SetCrossPromoClicked(view.data.bundleID);
+		analyticsService.ReportEvent("crossPromoClicked", "bundleID", view.data.bundleID);
+	}
 
 
 }

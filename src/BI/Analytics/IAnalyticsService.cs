@@ -1,0 +1,7 @@
+namespace BI.Analytics
+{
+	public interface IAnalyticsService
+	{
+		void ReportEvent(string eventName, string parameterName = null, object parameterValue = null);
+	}
+}

@@ -1,0 +1,10 @@
+namespace BI.Audio
+{
+	public enum SoundMode
+	{
+		Both,
+		Sfx,
+		Music,
+		None
+	}
+}

@@ -1,0 +1,8 @@
+namespace BI.Audio
+{
+	public enum SoundToggleMode
+	{
+		SFX,
+		Music
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace BI.Backend
+{
+	[System.Serializable]
+	public class RemoteSingleCrossPromoData
+	{
+		public string bundleID;
+		public Sprite sprite;
+	}
+}

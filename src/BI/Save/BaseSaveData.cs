@@ -1,0 +1,8 @@
+namespace BI.Save
+{
+	[System.Serializable]
+	public abstract class BaseSaveData
+	{
+		public abstract void Merge(BaseSaveData data);
+	}
+}

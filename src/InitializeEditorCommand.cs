@@ -1,0 +1,12 @@
+using strange.extensions.command.impl;
+
+public class InitializeEditorCommand : Command
+{
+	[Inject]
+	public CreateMapModelSignal createMapModelSignal { get; set; }
+
+	public override void Execute()
+	{
+		createMapModelSignal.Dispatch();
+	}
+}

@@ -1,0 +1,7 @@
+[System.Serializable]
+public class NotificationsSaveData
+{
+	public void Merge(NotificationsSaveData data)
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using strange.extensions.command.impl;
+
+public class PlayCurrentMapClickedCommand : Command
+{
+	[Inject]
+	public LevelOrientationSignal levelOrientationSignal { get; set; }
+
+	public override void Execute()
+	{
+		levelOrientationSignal.Dispatch();
+	}
+}

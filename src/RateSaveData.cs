@@ -1,0 +1,10 @@
+[System.Serializable]
+public class RateSaveData
+{
+	public bool rateMessageEnabled = true;
+
+	public void Merge(RateSaveData data)
+	{
+		rateMessageEnabled &= data.rateMessageEnabled;
+	}
+}

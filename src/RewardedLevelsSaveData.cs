@@ -1,0 +1,7 @@
+[System.Serializable]
+public class RewardedLevelsSaveData
+{
+	public void Merge(RewardedLevelsSaveData data)
+	{
+	}
+}

@@ -1,0 +1,7 @@
+[System.Serializable]
+public class SpecialLevelsSaveData
+{
+	public void Merge(SpecialLevelsSaveData data)
+	{
+	}
+}
