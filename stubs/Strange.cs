@@ -32,13 +32,8 @@ namespace strange.extensions.signal.impl
 
 	public class Signal<T> : BaseSignal
 	{
-		private Action<T> listeners = delegate { };
-		public void AddListener(Action<T> callback) => listeners += callback;
-		public void RemoveListener(Action<T> callback) => listeners -= callback;
-
 		public void Dispatch(T value)
 		{
-			listeners(value);
 			commands(value);
 		}
 	}
